@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using Microsoft.Windows.Controls;
 using System.Windows;
 
@@ -13,6 +14,9 @@ namespace PrireZa.FirefoxLikeSearch.Infrastructure
         /// </summary>
         public static readonly DependencyProperty IsAutoScrollProperty =
             DependencyProperty.RegisterAttached("IsAutoScroll", typeof(bool), typeof(DataGridExtenders), new UIPropertyMetadata(false, OnIsAutoScrollChanged));
+
+        /// <summary>The one auto-scroll handler of each grid, so that it can be detached again.</summary>
+        private static readonly ConditionalWeakTable<DataGrid, EventHandler> _autoScrollHandlers = new ConditionalWeakTable<DataGrid, EventHandler>();
 
         public static bool GetIsAutoScroll(DependencyObject obj)
         {
@@ -33,9 +37,8 @@ namespace PrireZa.FirefoxLikeSearch.Infrastructure
             if (null == grid)
                 return;
             
-            // A new delegate is made on every call, so removing it in the false branch never
-            // detaches the one added earlier.
-            EventHandler eventHandler = delegate
+            // The grid's handler is made once and kept, so the false branch detaches the one added earlier.
+            EventHandler eventHandler = _autoScrollHandlers.GetValue(grid, key => delegate
             {
                 if (null == grid.SelectedItem)
                     return;
@@ -44,7 +47,7 @@ namespace PrireZa.FirefoxLikeSearch.Infrastructure
                 // settled before scrolling.
                 grid.UpdateLayout();
                 grid.ScrollIntoView(grid.SelectedItem);
-            };
+            });
 
             if ((bool)e.NewValue)
                 grid.Items.CurrentChanged += eventHandler;
