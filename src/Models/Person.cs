@@ -18,7 +18,7 @@ namespace PrireZa.FirefoxLikeSearch.Models
         /// </summary>
         public static IList<Person> GetTestPersons()
         {
-            var persons = new List<Person>
+            return new List<Person>
             {
                 new Person { Name = "Alan Brooks", Url = "http://alanbrooks.example/", Description = ".NET OS guru" },
                 new Person { Name = "Mark Fenwick", Url = "http://fenwick-blog.example/blog/", Description = "Screencast master" },
@@ -28,8 +28,6 @@ namespace PrireZa.FirefoxLikeSearch.Models
                 new Person { Name = "Ben Carver", Url = "http://bencarver.example/", Description = "WPF sensei" },
                 new Person { Name = "Neil Porter", Url = "http://neilporter.example/", Description = "Another WPF sensei" },
             };
-
-            return persons;
         }
     }
 }
